@@ -1,0 +1,10 @@
+using UnityEngine;
+
+/// <summary>
+/// Polled input source for an avatar; Unregister detaches it.
+/// </summary>
+public interface IAvatarInput
+{
+    void UpdateInput();
+    void Unregister();
+}
