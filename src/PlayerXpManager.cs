@@ -117,7 +117,7 @@ public class PlayerXpManager : Singleton<PlayerXpManager> {
     void AddCardsRewards(CardsReward cardsReward) {
         if (cardsReward.cardsAmount > 0) {
             switch (cardsReward.type) {
-                case CardRewardType.Normal:
+                case CardRewardType.Special:
                     userPreferences.playerData.cardsSkinSpecial += cardsReward.cardsAmount;
                     break;
                 case CardRewardType.Legendary:

@@ -1,0 +1,8 @@
+using UnityEngine;
+
+namespace PlayerAvatar
+{
+    public class Player : MonoBehaviour
+    {
+    }
+}
