@@ -22,8 +22,13 @@ public class PlayerXpDataLoader {
         return LoadTable().playerXpData;
     }
 
+    private PlayerXpDataTable table;
+
     private PlayerXpDataTable LoadTable() {
-        TextAsset tableText = Resources.Load<TextAsset>(PLAYER_XP_DATA_RESOURCE);
-        return JsonUtility.FromJson<PlayerXpDataTable>(tableText.text);
+        if (table == null) {
+            TextAsset tableText = Resources.Load<TextAsset>(PLAYER_XP_DATA_RESOURCE);
+            table = JsonUtility.FromJson<PlayerXpDataTable>(tableText.text);
+        }
+        return table;
     }
 }

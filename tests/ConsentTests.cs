@@ -97,7 +97,6 @@ public class ConsentTests : EngineTest
         backManager.RegisterObject(third);
         Object.Destroy(third.gameObject);
 
-        Steps(1);
         Input.PressKey(KeyCode.Escape);
         Steps(1);
 
