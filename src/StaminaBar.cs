@@ -51,6 +51,7 @@ public class StaminaBar : MonoBehaviour
     {
         barLevelTarget = level;
         barLevel = barLevelTarget;
+        isBarMoving = false;
         bar.fillAmount = barLevel;
     }
 

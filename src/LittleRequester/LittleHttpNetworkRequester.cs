@@ -19,7 +19,6 @@ namespace LittleRequester
 
         private IEnumerator SendRequestEnumerator(LittleRequest request)
         {
-            // The web request is never disposed after it completes.
             UnityWebRequest webRequest = CreateWebRequest(request.address, request.data);
 
             // The coroutine resumes here once the request has finished, whether it succeeded or
@@ -27,6 +26,7 @@ namespace LittleRequester
             yield return webRequest.SendWebRequest();
 
             LittleResponse response = CreateResponseFromWebRequest(webRequest);
+            webRequest.Dispose();
             SendReceivedMessage(request.sender, response);
         }
 
@@ -110,6 +110,7 @@ namespace LittleRequester
                 Debug.Log(www.error);
             }
 
+            www.Dispose();
             LittleResponse response = CreateSpriteDownloadResponse(request, resultTexture);
             SendReceivedMessage(request.sender, response);
         }

@@ -9,7 +9,7 @@ using StbImageSharp;
 
 namespace UnityEngine.Networking
 {
-    public class UnityWebRequest
+    public class UnityWebRequest : IDisposable
     {
         static readonly HttpClient client = new HttpClient { Timeout = Timeout.InfiniteTimeSpan };
 
@@ -35,6 +35,13 @@ namespace UnityEngine.Networking
         public void SetRequestHeader(string name, string value)
         {
             headers[name] = value;
+        }
+
+        /// <summary>Lets go of the handlers and the data they hold.</summary>
+        public void Dispose()
+        {
+            uploadHandler = null;
+            downloadHandler = null;
         }
 
         /// <summary>Done when the answer is in, or the request failed.</summary>
