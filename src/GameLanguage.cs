@@ -24,7 +24,7 @@ public static class GameLanguage {
     private static void GetPersonalizedSystemLanguageOrDefault() {
         // With the test switch on, every device reports Turkish.
         if (_isTestLanguage) {
-            currentDeviceLanguageSystem = SystemLanguage.Turkish;
+            currentDeviceLanguageSystem = _systemLanguageToTests;
             return;
         }
 
