@@ -23,7 +23,7 @@ public class HttpRequest
 
         // If parameter cannot be cast to HttpRequest return false.
         HttpRequest p = obj as HttpRequest;
-        if ((System.Object)p == null)
+        if (p == null)
         {
             return false;
         }

@@ -134,7 +134,7 @@ public class PlayerXpManager : Singleton<PlayerXpManager> {
         int currentPlayerLevel = Singleton<UserPreferences>.instance.playerData.xp.GetCurrentLevel();
         int currentPlayerXp = Singleton<UserPreferences>.instance.playerData.xp.GetXp();
         PlayerXpData playerXpDataForCurrentLevel = GetPlayerXpData(currentPlayerLevel + 1);
-        return (float)currentPlayerXp / (float)playerXpDataForCurrentLevel.exp;
+        return (float)currentPlayerXp / playerXpDataForCurrentLevel.exp;
     }
 
     /// <summary>

@@ -31,9 +31,9 @@ public class UI_UnlockedWorldPanel : MonoBehaviour
 
         _worldCountText.text = worldCount.ToString();
         _worldProgressText.text = worldProgress.ToString() + "/" + maxWorldProgress.ToString();
-        // Fraction of progress, e.g. 3 of 10 gives 0.3; the float casts stop integer division
+        // Fraction of progress, e.g. 3 of 10 gives 0.3; the float cast stops integer division
         // truncating it to 0.
-        _worldProgressSlider.value = (float)worldProgress / (float)maxWorldProgress;
+        _worldProgressSlider.value = (float)worldProgress / maxWorldProgress;
         _worldArtworld.sprite = panelSprite;
     }
 
